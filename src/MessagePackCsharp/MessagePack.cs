@@ -35,9 +35,8 @@ namespace CatMessagePack {
             if (count < 0 || count > serData.Length - index) {
                 throw new ArgumentException("Payload length does not match the serialized data.", "serData");
             }
-            int c = count;
-            byte[] dataArray = new byte[c];
-            Array.Copy(serData, index, dataArray, 0, c);
+            byte[] dataArray = new byte[count];
+            Array.Copy(serData, index, dataArray, 0, count);
             MessagePack result = new MessagePack();
             result.InnerType = type;
             result.DataSize = count;
